@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class skyboxchange : MonoBehaviour
+{
+    public Material  mycamera;
+   public List<Material> lst_mateials = new List<Material>();
+
+    void Start()
+    {
+        // Currentlevel is 1-based (level 1 picks element 0); an unset key reads 0, giving index
+        // -1.
+        gameObject.GetComponent<Camera>().GetComponent<Skybox>().material = lst_mateials[PlayerPrefs.GetInt("Currentlevel") - 1];
+    }
+    void Update()
+    {
+    }
+}
