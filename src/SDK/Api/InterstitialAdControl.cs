@@ -49,6 +49,7 @@ namespace SDK.Api
 		}
 		public void LoadAndShowTimeAds()
 		{
+			client.loadAds();
 			client.showAds();
 		}
 

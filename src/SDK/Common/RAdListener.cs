@@ -1,0 +1,10 @@
+namespace SDK.Common
+{
+	public interface RAdListener
+	{
+		void onRewardedVideoAdFailedToLoad(string param);
+		void onRewarded();
+		void onRewardedVideoAdLoaded();
+		void onVideoCloseWithOutRewarded();
+	}
+}

@@ -1,0 +1,11 @@
+namespace SDK.Common
+{
+	public interface RewardedAdClient
+	{
+		string getRewardedAdsInfo();
+		void setRewardedVideoListener();
+		void loadRewarded(string id);
+		void loadAndShowRewarded(string id);
+		void showRewarded();
+	}
+}
