@@ -8,9 +8,8 @@ public class skyboxchange : MonoBehaviour
 
     void Start()
     {
-        // Currentlevel is 1-based (level 1 picks element 0); an unset key reads 0, giving index
-        // -1.
-        gameObject.GetComponent<Camera>().GetComponent<Skybox>().material = lst_mateials[PlayerPrefs.GetInt("Currentlevel") - 1];
+        // Currentlevel is 1-based (level 1 picks element 0); an unset key reads as level 1.
+        gameObject.GetComponent<Camera>().GetComponent<Skybox>().material = lst_mateials[PlayerPrefs.GetInt("Currentlevel", 1) - 1];
     }
     void Update()
     {

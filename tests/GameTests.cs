@@ -20,14 +20,16 @@ public class GameTests
     }
 
     [Fact]
-    public void SkyboxchangePicksTheCurrentLevelsMaterial()
+    public void SkyboxchangePicksTheCurrentLevelsMaterialAndLevelOneWhenUnset()
     {
-        PlayerPrefs.SetInt("Currentlevel", 2);
         GameObject camera = new GameObject();
         camera.AddComponent<Camera>();
         Skybox skybox = camera.AddComponent<Skybox>();
         skyboxchange skyboxes = camera.AddComponent<skyboxchange>();
         skyboxes.lst_mateials.AddRange(new[] { new Material(), new Material(), new Material() });
+        camera.SendMessage("Start");
+        Assert.Same(skyboxes.lst_mateials[0], skybox.material);
+        PlayerPrefs.SetInt("Currentlevel", 2);
         camera.SendMessage("Start");
         Assert.Same(skyboxes.lst_mateials[1], skybox.material);
     }
