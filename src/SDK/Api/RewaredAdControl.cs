@@ -27,8 +27,7 @@ namespace SDK.Api
 
 		public string getRewardedAdsInfo()
 		{
-			string str = client.getRewardedAdsInfo();
-			return str;
+			return client.getRewardedAdsInfo();
 		}
 
 		public void setRewardedVideoListener()

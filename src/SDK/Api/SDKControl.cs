@@ -112,8 +112,7 @@ namespace SDK.Api
 		{
 			AndroidJavaClass up = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject currentActivity = up.GetStatic<AndroidJavaObject>("currentActivity");
-			string packageName = currentActivity.Call<string> ("getPackageName");
-			return packageName;
+			return currentActivity.Call<string> ("getPackageName");
 		}
 		
 		public void RateGame()
