@@ -72,29 +72,29 @@ namespace SDK.Api
 		/// <summary>
 		/// The interstitial callbacks always leave adsType empty. error is filled only by onError.
 		/// </summary>
-		void SDK.Common.IAdListener.onLoaded(string param1)
+		void SDK.Common.IAdListener.onLoaded(string param)
 		{
 			AdListenerEventAgr msg = new AdListenerEventAgr();
 			msg.adsType  = string.Empty;
-			msg.param  = param1;
+			msg.param  = param;
 			msg.error  = string.Empty;
 			this.AdLoaded (this, msg);
 		}
 
-		void SDK.Common.IAdListener.onError(string param1,string error1)
+		void SDK.Common.IAdListener.onError(string param,string error)
 		{
 			AdListenerEventAgr msg = new AdListenerEventAgr();
 			msg.adsType  = string.Empty;
-			msg.param  = param1;
-			msg.error  = error1;
+			msg.param  = param;
+			msg.error  = error;
 			this.AdError (this, msg);
 		}
 
-		void SDK.Common.IAdListener.onDismissed(string param1)
+		void SDK.Common.IAdListener.onDismissed(string param)
 		{
 			AdListenerEventAgr msg = new AdListenerEventAgr();
 			msg.adsType  = string.Empty;
-			msg.param  = param1;
+			msg.param  = param;
 			msg.error  = string.Empty;
 			this.AdDismissed (this, msg);
 		}

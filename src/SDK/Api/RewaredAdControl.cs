@@ -53,11 +53,11 @@ namespace SDK.Api
 			client.showRewarded();
 		}
 
-		void SDK.Common.RAdListener.onRewardedVideoAdFailedToLoad(string param1)
+		void SDK.Common.RAdListener.onRewardedVideoAdFailedToLoad(string param)
 		{
 			AdListenerEventAgr msg = new AdListenerEventAgr();
 			msg.adsType  = string.Empty;
-			msg.param  = param1;
+			msg.param  = param;
 			msg.error  = string.Empty;
 			this.AdRewardedVideoAdFailedToLoad (this, msg);
 		}
